@@ -1,0 +1,3 @@
+namespace Mitevex.EntityManagerService.Contracts.Requests.Device;
+
+public sealed record TreeNodeTagFilter(Guid[] TreeNodeIds, string[] Tags);

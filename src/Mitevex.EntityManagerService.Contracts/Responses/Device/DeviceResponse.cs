@@ -1,0 +1,3 @@
+namespace Mitevex.EntityManagerService.Contracts.Responses.Device;
+
+public sealed record DeviceResponse(Guid Id, string Name, Guid TreeNodeId, string[] Tags);

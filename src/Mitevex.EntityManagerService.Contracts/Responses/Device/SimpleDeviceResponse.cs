@@ -1,0 +1,3 @@
+namespace Mitevex.EntityManagerService.Contracts.Responses.Device;
+
+public sealed record SimpleDeviceResponse(Guid Id, string Name);

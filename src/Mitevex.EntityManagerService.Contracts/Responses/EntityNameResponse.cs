@@ -1,0 +1,3 @@
+namespace Mitevex.EntityManagerService.Contracts.Responses;
+
+public sealed record EntityNameResponse(Guid Id, string Name);
