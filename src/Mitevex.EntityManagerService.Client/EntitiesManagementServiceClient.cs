@@ -17,7 +17,7 @@ namespace Mitevex.EntityManagerService.Client;
 
 public sealed class EntitiesManagementServiceClient : JsonHttpApiClient, IEntitiesManagementServiceClient
 {
-    public EntitiesManagementServiceClient(HttpClient httpClient ) : base(httpClient)
+    public EntitiesManagementServiceClient(HttpClient httpClient) : base(httpClient)
     {
     }
 
