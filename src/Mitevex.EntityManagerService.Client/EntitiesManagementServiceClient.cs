@@ -28,7 +28,7 @@ public sealed class EntitiesManagementServiceClient : JsonHttpApiClient, IEntiti
 
     public Task<ApiResponse<IEnumerable<StreamResponseExtended>>> GetStreamsByIds(Guid[] streamIds, CancellationToken cancellationToken = default)
     {
-        return Post<ApiResponse<IEnumerable<StreamResponseExtended>>>($"api/v1/streams/batch", streamIds, cancellationToken);
+        return Post<ApiResponse<IEnumerable<StreamResponseExtended>>>("api/v1/streams/batch", streamIds, cancellationToken);
     }
 
     public Task<ApiResponse<StreamResponseExtended>> GetStreamById(Guid streamId, CancellationToken cancellationToken = default)
@@ -38,7 +38,7 @@ public sealed class EntitiesManagementServiceClient : JsonHttpApiClient, IEntiti
 
     public Task<ApiResponse<IEnumerable<SimpleDeviceResponse>>> GetSimpleDeviceInfoByNodesAndTags(TreeNodeTagFilter filter, CancellationToken cancellationToken = default)
     {
-        return Post<ApiResponse<IEnumerable<SimpleDeviceResponse>>>($"api/v1/devices/simple", filter, cancellationToken);
+        return Post<ApiResponse<IEnumerable<SimpleDeviceResponse>>>("api/v1/devices/simple", filter, cancellationToken);
     }
 
     public Task<ApiResponse<IEnumerable<EntityNameResponse>>> GetCameraNamesByIds(Guid[] ids, CancellationToken cancellationToken = default)
